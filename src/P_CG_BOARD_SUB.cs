@@ -13,10 +13,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CommonPageBase;
+using dzCGFile;
 #endregion
 
 namespace DorteRio
 {
+    using dzCGFuncSV = global::dzCGFuncSV.cZedFn;
+
     public class P_CG_BOARD_SUB : Duzon.Common.Forms.CommonDialog, IHelpWindow
     {
         #region 전역 변수.......
