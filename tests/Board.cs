@@ -20,6 +20,7 @@ public class Board : IDisposable
         MainFrame.Show = (text, buttons) => { Shown.Add(text); return buttons == MessageBoxButtons.YesNo ? Answer : DialogResult.OK; };
         dzCGFile.dzCGFileList.ChooseFiles = () => new string[0];
         Sql("DELETE FROM CG_BOARD_COMMENTS; DELETE FROM CG_BOARD; DELETE FROM HOST_FILE");
+        if (System.IO.Directory.Exists(Settings.Get("FilesFolder"))) System.IO.Directory.Delete(Settings.Get("FilesFolder"), true);
     }
 
     public static DataTable Sql(string sql, params object[] values)
@@ -55,6 +56,7 @@ public class Board : IDisposable
         Host = new HostForm();
         Host.Show();
         Application.DoEvents();
+        Shown.Clear();
         return this;
     }
 

@@ -98,7 +98,7 @@ namespace Dass.FlexGrid
                 if (value == _row) return;
                 _row = value;
                 if (value < 1) return;
-                if (value <= base.Rows.Count)
+                if (value <= base.Rows.Count && (CurrentCell == null || CurrentCell.RowIndex != value - 1))
                 {
                     DataGridViewCell cell = base.Rows[value - 1].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
                     if (cell != null) CurrentCell = cell;
