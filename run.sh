@@ -21,7 +21,7 @@ sql -e "CREATE DATABASE $(setting DbName) CHARACTER SET utf8mb4"
 cat stubs/host.sql sql/board.sql | sql "$(setting DbName)"
 
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 & export DISPLAY=:99; sleep 1
+  Xvfb :99 -screen 0 1280x800x24 >/dev/null 2>&1 & export DISPLAY=:99; sleep 1
 fi
 if [ "${1:-}" = start ]; then
   mono stubs/Host/bin/Debug/net48/Host.exe

@@ -25,11 +25,20 @@ namespace Duzon.Common.Controls
         public bool SelectedAllEnabled, UseKeyEnter, UseKeyF3;
     }
 
+    /// <summary>A flat button that draws its own caption, which fits the page's 19 pixel high buttons.</summary>
     public class RoundedButton : Button
     {
         public RoundedButton(IContainer container)
         {
             container.Add(this);
+        }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(BackColor);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
         }
     }
 

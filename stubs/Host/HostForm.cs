@@ -24,7 +24,7 @@ namespace Host
             Controls.Add(Page);
             Controls.Add(Toolbar);
             Text = Page.TitleText + " - " + mainFrame.LoginInfo.EmployeeName;
-            ClientSize = new Size(1000, 700);
+            ClientSize = new Size(1240, 740);
         }
 
         [STAThread]
