@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
-# bash run.sh test: builds, starts a fresh MariaDB (and Xvfb when there is no display), runs the tests.
-# bash run.sh start: the same, then starts the host program with the board page.
+# bash run.sh test: builds, starts a fresh MariaDB and Xvfb on :99, runs the tests.
+# bash run.sh start: builds, starts a fresh MariaDB (and Xvfb when there is no display), then the host
+# program with the board page.
 set -euo pipefail
 cd "$(dirname "$0")"
 setting() { echo "${!1:-$(grep "^$1=" stubs/Host/host.settings | cut -d= -f2)}"; }
@@ -20,7 +21,7 @@ sql() { mariadb --socket="$db/sock" -u root "$@"; }
 sql -e "CREATE DATABASE $(setting DbName) CHARACTER SET utf8mb4"
 cat stubs/host.sql sql/board.sql | sql "$(setting DbName)"
 
-if [ -z "${DISPLAY:-}" ]; then
+if [ -z "${DISPLAY:-}" ] || [ "${1:-}" != start ]; then
   Xvfb :99 -screen 0 1280x800x24 >/dev/null 2>&1 & export DISPLAY=:99; sleep 1
 fi
 if [ "${1:-}" = start ]; then
