@@ -174,12 +174,13 @@ namespace Dass.FlexGrid
             base.OnCellFormatting(e);
             DataGridViewColumn column = Columns[e.ColumnIndex];
             string text = Convert.ToString(e.Value);
+            cSetCol.emType? type = column.Tag as cSetCol.emType?;
             Dictionary<string, string> map;
             if (_dataMaps.TryGetValue(column.DataPropertyName, out map))
                 e.Value = map.ContainsKey(text) ? map[text] : text;
-            else if (column.Tag is cSetCol.emType && (cSetCol.emType)column.Tag == cSetCol.emType.DATE_YEARMON && text.Length == 8)
+            else if (type == cSetCol.emType.DATE_YEARMON && text.Length == 8)
                 e.Value = text.Insert(6, "/").Insert(4, "/");
-            else if (column.Tag is cSetCol.emType && (cSetCol.emType)column.Tag == cSetCol.emType.TIMEDIT && text.Length == 4)
+            else if (type == cSetCol.emType.TIMEDIT && text.Length == 4)
                 e.Value = text.Insert(2, ":");
             CellStyle style = Rows.StyleOf(e.RowIndex + 1);
             if (style != null) e.CellStyle.ForeColor = style.ForeColor;
