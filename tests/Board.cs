@@ -25,8 +25,7 @@ public class Board : IDisposable
 
     public static DataTable Sql(string sql, params object[] values)
     {
-        string connection = string.Format("Server={0};Port={1};Database={2};User ID={3}", Settings.Get("DbHost"), Settings.Get("DbPort"), Settings.Get("DbName"), Settings.Get("DbUser"));
-        using (MySqlConnection con = new MySqlConnection(connection))
+        using (MySqlConnection con = new MySqlConnection(MainFrame.ConnectionString))
         {
             MySqlCommand command = new MySqlCommand(sql, con);
             for (int i = 0; i < values.Length; i++) command.Parameters.AddWithValue("@p" + i, values[i]);
@@ -75,7 +74,19 @@ public class Board : IDisposable
 
     public void Click(string button)
     {
-        Find<Button>(Host, button).PerformClick();
+        Press(Host, button);
+    }
+
+    public static void Press(Control parent, string button)
+    {
+        Find<Button>(parent, button).PerformClick();
+    }
+
+    /// <summary>Fills the notice dialog's title and contents.</summary>
+    public static void Type(Form dialog, string title, string contents)
+    {
+        Find<TextBox>(dialog, "txtTITLE").Text = title;
+        Find<TextBox>(dialog, "txtCONTENTS").Text = contents;
     }
 
     /// <summary>Runs the action on the notice dialog once it shows; the action closes it.</summary>

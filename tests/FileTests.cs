@@ -19,10 +19,9 @@ public class FileTests : IDisposable
         board.Open("E001");
         Board.OnDialog(d =>
         {
-            Board.Find<TextBox>(d, "txtTITLE").Text = "with files";
-            Board.Find<TextBox>(d, "txtCONTENTS").Text = "see the files";
-            Board.Find<Button>(d, "add").PerformClick();
-            Board.Find<Button>(d, "btnSave").PerformClick();
+            Board.Type(d, "with files", "see the files");
+            Board.Press(d, "add");
+            Board.Press(d, "btnSave");
         });
         board.Toolbar("추가");
     }
@@ -42,7 +41,7 @@ public class FileTests : IDisposable
         {
             listed = Board.Find<ListBox>(d, "list").Items.Cast<object>().Select(item => item.ToString()).ToArray();
             action(d);
-            if (d.Visible) Board.Find<Button>(d, "btnClose").PerformClick();
+            if (d.Visible) Board.Press(d, "btnClose");
         });
         return listed;
     }
@@ -63,13 +62,13 @@ public class FileTests : IDisposable
         OpenNotice(d =>
         {
             Board.Find<ListBox>(d, "list").SelectedIndex = 0;
-            Board.Find<Button>(d, "remove").PerformClick();
-            Board.Find<Button>(d, "btnSave").PerformClick();
+            Board.Press(d, "remove");
+            Board.Press(d, "btnSave");
         });
         Assert.Equal(new[] { "b.txt" }, OpenNotice(d => { }));
         Assert.Equal(new[] { "second" }, Stored());
 
-        OpenNotice(d => Board.Find<Button>(d, "btnDelete").PerformClick());
+        OpenNotice(d => Board.Press(d, "btnDelete"));
         Assert.Empty(Board.Sql("SELECT * FROM HOST_FILE").Rows);
         Assert.Empty(Stored());
     }

@@ -12,17 +12,6 @@ public class NoticeTests : IDisposable
 
     public void Dispose() { board.Dispose(); }
 
-    static void Type(Form dialog, string title, string contents)
-    {
-        Board.Find<TextBox>(dialog, "txtTITLE").Text = title;
-        Board.Find<TextBox>(dialog, "txtCONTENTS").Text = contents;
-    }
-
-    static void Press(Form dialog, string button)
-    {
-        Board.Find<Button>(dialog, button).PerformClick();
-    }
-
     [Fact]
     public void OpeningListsTheNoticesAndTheFirstOnesReplies()
     {
@@ -81,7 +70,7 @@ public class NoticeTests : IDisposable
     {
         board.Open("E001");
         string writer = null;
-        Board.OnDialog(d => { writer = Board.Find<TextBox>(d, "txtNM_EMP_WRITER").Text; Type(d, "새 공지", "내용입니다"); Press(d, "btnSave"); });
+        Board.OnDialog(d => { writer = Board.Find<TextBox>(d, "txtNM_EMP_WRITER").Text; Board.Type(d, "새 공지", "내용입니다"); Board.Press(d, "btnSave"); });
         board.Toolbar("추가");
 
         DataRow saved = Board.Sql("SELECT * FROM CG_BOARD").Rows[0];
@@ -103,7 +92,7 @@ public class NoticeTests : IDisposable
             save = Board.Find<Button>(d, "btnSave").Enabled;
             delete = Board.Find<Button>(d, "btnDelete").Enabled;
             titleReadOnly = Board.Find<TextBox>(d, "txtTITLE").ReadOnly;
-            Press(d, "btnClose");
+            Board.Press(d, "btnClose");
         });
         Assert.False(save);
         Assert.False(delete);
@@ -119,9 +108,9 @@ public class NoticeTests : IDisposable
         board.Open("E001");
         board.OpenNotice(1, d =>
         {
-            Type(d, "new title", "new contents");
+            Board.Type(d, "new title", "new contents");
             Board.Find<DatePicker>(d, "dtpPERIOD_END_BOARD").Text = "20271231";
-            Press(d, "btnSave");
+            Board.Press(d, "btnSave");
         });
         DataRow saved = Board.Sql("SELECT * FROM CG_BOARD").Rows[0];
         Assert.Equal(new object[] { "new title", "new contents", "20271231", "E001" }, new[] { saved["TITLE"], saved["CONTENTS"], saved["PERIOD_END_BOARD"], saved["ID_UPDATE"] });
@@ -133,7 +122,7 @@ public class NoticeTests : IDisposable
     {
         Board.Notice("to delete", today, "E001");
         board.Open("E001");
-        board.OpenNotice(1, d => Press(d, "btnDelete"));
+        board.OpenNotice(1, d => Board.Press(d, "btnDelete"));
         Assert.Equal(0, Board.Sql("SELECT * FROM CG_BOARD").Rows.Count);
         Assert.False(board.Notices.HasNormalRow);
         Assert.Contains("삭제하시겠습니까?", board.Shown);
@@ -145,11 +134,11 @@ public class NoticeTests : IDisposable
         board.Open("E001");
         Board.OnDialog(d =>
         {
-            Type(d, "   ", "contents");
-            Press(d, "btnSave");
-            Type(d, "title", "");
-            Press(d, "btnSave");
-            Press(d, "btnClose");
+            Board.Type(d, "   ", "contents");
+            Board.Press(d, "btnSave");
+            Board.Type(d, "title", "");
+            Board.Press(d, "btnSave");
+            Board.Press(d, "btnClose");
         });
         board.Toolbar("추가");
         Assert.Equal(new[] { "제목은(는) 반드시 입력하여야 합니다.", "내용은(는) 반드시 입력하여야 합니다." }, board.Shown.GetRange(0, 2));

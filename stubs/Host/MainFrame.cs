@@ -112,10 +112,19 @@ namespace Host
             }).ToArray();
         }
 
+        /// <summary>The database that the settings name.</summary>
+        public static string ConnectionString
+        {
+            get
+            {
+                return string.Format("Server={0};Port={1};Database={2};User ID={3}",
+                    Settings.Get("DbHost"), Settings.Get("DbPort"), Settings.Get("DbName"), Settings.Get("DbUser"));
+            }
+        }
+
         static MySqlConnection Open()
         {
-            MySqlConnection connection = new MySqlConnection(string.Format("Server={0};Port={1};Database={2};User ID={3}",
-                Settings.Get("DbHost"), Settings.Get("DbPort"), Settings.Get("DbName"), Settings.Get("DbUser")));
+            MySqlConnection connection = new MySqlConnection(ConnectionString);
             connection.Open();
             return connection;
         }
