@@ -193,7 +193,7 @@ namespace DorteRio
                 dzCGFileList1.File_Save();
             }
 
-            return true;
+            return returnValue;
         }
 
         /// <summary>
@@ -232,16 +232,15 @@ namespace DorteRio
             }
 
             // Deleting the row marks it as Deleted, which GetChanges then returns, and Data_Save
-            // sends that to the business layer. If the user answers No, the row stays marked as
-            // Deleted in _dt.
+            // sends that to the business layer. The row is marked only after the user answers Yes.
+            if (_mf.ShowMessage(공통메세지.JOB_DELETE, "QY2") == DialogResult.No) return;
+
             _dt.Rows[0].Delete();
             
             DataTable dt = _dt.GetChanges();
 
             if (dt != null)
             {
-                if (_mf.ShowMessage(공통메세지.JOB_DELETE, "QY2") == DialogResult.No) return;
-
                 // The file list is cleared before the post is removed, so Data_Save's File_Save
                 // drops the attachments together with the post.
                 dzCGFileList1.File_Clear();

@@ -129,6 +129,40 @@ public class NoticeTests : IDisposable
     }
 
     [Fact]
+    public void ANoticeKeptAtTheDeleteQuestionStillSavesItsEdit()
+    {
+        Board.Notice("kept", today, "E001");
+        board.Open("E001");
+        board.OpenNotice(1, d =>
+        {
+            board.Answer = DialogResult.No;
+            Board.Press(d, "btnDelete");
+            board.Answer = DialogResult.Yes;
+            Board.Type(d, "edited", "contents");
+            Board.Press(d, "btnSave");
+        });
+        Assert.Equal("edited", Board.Sql("SELECT TITLE FROM CG_BOARD").Rows[0][0]);
+    }
+
+    [Fact]
+    public void ASaveTheDatabaseRefusesKeepsTheDialogOpenAndTheNoticeUnchanged()
+    {
+        Board.Notice("unchanged", today, "E001");
+        board.Open("E001");
+        bool open = false;
+        board.OpenNotice(1, d =>
+        {
+            Board.Type(d, new string('가', 101), "contents");
+            Board.Press(d, "btnSave");
+            open = d.DialogResult == DialogResult.None;
+            Board.Press(d, "btnClose");
+        });
+        Assert.True(open);
+        Assert.DoesNotContain("저장되었습니다.", board.Shown);
+        Assert.Equal("unchanged", Board.Sql("SELECT TITLE FROM CG_BOARD").Rows[0][0]);
+    }
+
+    [Fact]
     public void TheDialogRefusesAWhitespaceTitleAndEmptyContents()
     {
         board.Open("E001");
