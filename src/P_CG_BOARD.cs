@@ -145,8 +145,9 @@ namespace DorteRio
         private void Set_Comments_Search()
         {
             // Loads replies for the notice on the current upper-grid row, read as NO_BOARD, with
-            // the company and employee numbers as the other keys.
-            DataSet ds = _biz.Comments_Search(new object[] { this.MainFrameInterface.LoginInfo.CompanyCode, this.MainFrameInterface.LoginInfo.EmployeeNo, this.flexGrid[this.flexGrid.Row, "NO_BOARD"].ToString() });
+            // the company and employee numbers as the other keys. With no notice listed, no board
+            // number is sent and the reply list comes back empty.
+            DataSet ds = _biz.Comments_Search(new object[] { this.MainFrameInterface.LoginInfo.CompanyCode, this.MainFrameInterface.LoginInfo.EmployeeNo, this.flexGrid.HasNormalRow ? this.flexGrid[this.flexGrid.Row, "NO_BOARD"].ToString() : null });
             this.flexGrid2.Binding = ds.Tables[0];
         }
         #endregion
@@ -155,6 +156,9 @@ namespace DorteRio
 
         private void Row_Add()
         {
+            // A reply needs a notice to belong to.
+            if (!this.flexGrid.HasNormalRow) return;
+
             if (!BeforeAdd()) return;
 
             this.flexGrid2.Redraw = false;
@@ -183,6 +187,9 @@ namespace DorteRio
             if (!this.flexGrid.HasNormalRow) return;
 
             if (!this.flexGrid2.HasNormalRow) return;
+
+            // Only its writer may remove a reply, by the rule Set_Editing applies to edits.
+            if (this.flexGrid2[this.flexGrid2.Row, "no_emp"].ToString() != this.MainFrameInterface.LoginInfo.EmployeeNo) return;
 
             // Removing the row only marks it; the delete reaches the database only when the
             // replies are saved.

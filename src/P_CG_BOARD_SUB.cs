@@ -82,6 +82,9 @@ namespace DorteRio
         {
             SetFreeForm(pnlFreeForm1);
             SetFreeForm(pnlFreeForm2);
+            // The write date shows the date with the time and is never saved, so its text is
+            // not written back to WT_YEAR_MONTH.
+            mskDT_WRITE.TextChanged -= new EventHandler(control_TextChanged);
 
             switch (_editType)
             {

@@ -25,6 +25,12 @@ public class NoticeTests : IDisposable
         Assert.Equal("이영희", board.Notices[1, "NM_EMP_WRITER"]);
         Assert.Equal("a reply", board.Replies[1, "CONTENTS"]);
         Assert.Equal("김철수", board.Replies[1, "nm_kor"]);
+
+        // A search that lists no notice leaves no replies either.
+        Board.Find<TextBox>(board.Host, "txtTitle").Text = "none";
+        board.Toolbar("조회");
+        Assert.Equal(new[] { "조회된 내용이 없습니다." }, board.Shown);
+        Assert.False(board.Replies.HasNormalRow);
     }
 
     [Fact]
@@ -106,6 +112,10 @@ public class NoticeTests : IDisposable
     {
         Board.Notice("old title", today, "E001");
         board.Open("E001");
+        // Saved unchanged, the notice gets no update.
+        board.OpenNotice(1, d => Board.Press(d, "btnSave"));
+        Assert.Equal(DBNull.Value, Board.Sql("SELECT ID_UPDATE FROM CG_BOARD").Rows[0][0]);
+
         board.OpenNotice(1, d =>
         {
             Board.Type(d, "new title", "new contents");

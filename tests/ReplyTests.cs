@@ -36,7 +36,7 @@ public class ReplyTests : IDisposable
     }
 
     [Fact]
-    public void OnlyItsWriterCanEditAReply()
+    public void OnlyItsWriterCanEditOrDeleteAReply()
     {
         Board.Reply(notice, "theirs", "E002");
         Board.Reply(notice, "mine", "E001");
@@ -50,6 +50,13 @@ public class ReplyTests : IDisposable
         Assert.True(board.Replies.BeginEdit(false));
         Assert.True(Button("btn_re_Del").Enabled);
         Assert.True(Button("btn_re_Save").Enabled);
+
+        // The buttons are still on when the other's reply is chosen again; it is kept.
+        board.Replies.EndEdit();
+        board.Replies.CurrentCell = board.Replies["CONTENTS", 0];
+        board.Click("btn_re_Del");
+        board.Click("btn_re_Save");
+        Assert.Equal(2, Board.Sql("SELECT * FROM CG_BOARD_COMMENTS").Rows.Count);
     }
 
     [Fact]

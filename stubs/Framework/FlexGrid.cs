@@ -77,7 +77,8 @@ namespace Dass.FlexGrid
             get { return DataSource as DataTable; }
             set
             {
-                _row = -1;
+                // Neither a data row nor none, so the row set below always counts as a change.
+                _row = 0;
                 Rows.ClearStyles();
                 DataSource = value;
                 Row = HasNormalRow ? 1 : -1;
@@ -97,8 +98,7 @@ namespace Dass.FlexGrid
             {
                 if (value == _row) return;
                 _row = value;
-                if (value < 1) return;
-                if (value <= base.Rows.Count && (CurrentCell == null || CurrentCell.RowIndex != value - 1))
+                if (value >= 1 && value <= base.Rows.Count && (CurrentCell == null || CurrentCell.RowIndex != value - 1))
                 {
                     DataGridViewCell cell = base.Rows[value - 1].Cells.Cast<DataGridViewCell>().FirstOrDefault(c => c.Visible);
                     if (cell != null) CurrentCell = cell;
