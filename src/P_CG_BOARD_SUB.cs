@@ -107,9 +107,9 @@ namespace DorteRio
                     // The write date mask expects yyyy/MM/dd HH:mm. The default notice period runs
                     // from today to one month later.
                     mskDT_WRITE.Text = _mf.GetStringDetailToday; //등록일자
-                    DateTime ttt = DateTime.Today.AddMonths(1);
+                    DateTime endDate = DateTime.Today.AddMonths(1);
                     dtpPERIOD_START_BOARD.Text = _mf.GetStringToday;  //시작일자
-                    dtpPERIOD_END_BOARD.Text = Convert.ToString(ttt);         //종료일자
+                    dtpPERIOD_END_BOARD.Text = Convert.ToString(endDate);         //종료일자
 
                     dzCGFuncSV.LockFreeForm(pnlFreeForm1, false, false);
                     dzCGFuncSV.LockFreeForm(pnlFreeForm2, false, false);
@@ -449,7 +449,7 @@ namespace DorteRio
         private Duzon.Common.Controls.LabelExt lblPeriodBoard;
         private Duzon.Common.Controls.LabelExt labelExt1;
         private Duzon.Common.Controls.TextBoxExt txtNM_EMP_WRITER;
-        private Duzon.Common.Controls.LabelExt lblSearchText;
+        private Duzon.Common.Controls.LabelExt lblWriter;
         private System.Windows.Forms.TableLayoutPanel tlpForm;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel panel1;
@@ -490,7 +490,7 @@ namespace DorteRio
             this.lblPeriodBoard = new Duzon.Common.Controls.LabelExt();
             this.labelExt1 = new Duzon.Common.Controls.LabelExt();
             this.txtNM_EMP_WRITER = new Duzon.Common.Controls.TextBoxExt();
-            this.lblSearchText = new Duzon.Common.Controls.LabelExt();
+            this.lblWriter = new Duzon.Common.Controls.LabelExt();
             this.tlpForm = new System.Windows.Forms.TableLayoutPanel();
             this.panel3 = new System.Windows.Forms.Panel();
             this.panel1 = new System.Windows.Forms.Panel();
@@ -585,7 +585,7 @@ namespace DorteRio
             this.pnlFreeForm1.Controls.Add(this.lblPeriodBoard);
             this.pnlFreeForm1.Controls.Add(this.labelExt1);
             this.pnlFreeForm1.Controls.Add(this.txtNM_EMP_WRITER);
-            this.pnlFreeForm1.Controls.Add(this.lblSearchText);
+            this.pnlFreeForm1.Controls.Add(this.lblWriter);
             this.pnlFreeForm1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlFreeForm1.Location = new System.Drawing.Point(3, 53);
             this.pnlFreeForm1.Margin = new System.Windows.Forms.Padding(3, 3, 3, 0);
@@ -761,17 +761,17 @@ namespace DorteRio
             this.txtNM_EMP_WRITER.UseKeyEnter = false;
             this.txtNM_EMP_WRITER.UseKeyF3 = true;
             // 
-            // lblSearchText
+            // lblWriter
             // 
-            this.lblSearchText.BackColor = System.Drawing.Color.FromArgb(234, 234, 234);
-            this.lblSearchText.Location = new System.Drawing.Point(1, 0);
-            this.lblSearchText.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
-            this.lblSearchText.Name = "lblSearchText";
-            this.lblSearchText.Resizeble = true;
-            this.lblSearchText.Size = new System.Drawing.Size(74, 28);
-            this.lblSearchText.TabIndex = 121;
-            this.lblSearchText.Text = "작성자";
-            this.lblSearchText.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.lblWriter.BackColor = System.Drawing.Color.FromArgb(234, 234, 234);
+            this.lblWriter.Location = new System.Drawing.Point(1, 0);
+            this.lblWriter.Margin = new System.Windows.Forms.Padding(0, 0, 3, 0);
+            this.lblWriter.Name = "lblWriter";
+            this.lblWriter.Resizeble = true;
+            this.lblWriter.Size = new System.Drawing.Size(74, 28);
+            this.lblWriter.TabIndex = 121;
+            this.lblWriter.Text = "작성자";
+            this.lblWriter.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // tlpForm
             // 
