@@ -15,8 +15,6 @@ using dzCGFuncSV;
 using cz=dzCGFuncSV.cZedFn;
 using fz = dzCGFile.cFileZedFn;
 
-using PartnerData = System.Collections.Generic.Dictionary<string, string>;
-
 namespace DorteRio
 {
     /// <summary>
@@ -261,8 +259,7 @@ namespace DorteRio
 
             try
             {
-                DataRow dr = null;
-                dr = flexGrid.GetDataRow(flexGrid.Row);
+                DataRow dr = flexGrid.GetDataRow(flexGrid.Row);
                 if (dr != null)
                 {
                     BoardEditType editType = BoardEditType.ReadOnly;
@@ -386,9 +383,7 @@ namespace DorteRio
 
             try
             {
-
-                BoardEditType editType = BoardEditType.Add;
-                ShowEditForm(editType, null);                
+                ShowEditForm(BoardEditType.Add, null);
             }
             catch (Exception ex)
             {
